@@ -37,8 +37,8 @@ namespace Tests
         public Host()
         {
             foreach (string variable in Variables)
-                Environment.SetEnvironmentVariable(variable, null);
-            Environment.SetEnvironmentVariable("STUBS_LOG", Path.Combine(Root, "opened.log"));
+                Set(variable, null);
+            Set("STUBS_LOG", Path.Combine(Root, "opened.log"));
             Set("XS_DIR", Folder("ts") + "/");
             Set("XSDATADIR", Folder("data"));
             Folder("data/environments/common");

@@ -44,7 +44,8 @@ namespace Tests
         [Fact]
         public void Start_WithoutRememberedEnvironment_SelectsTheFirst()
         {
-            var environments = _host.Start().Controls.Find("comboBox1", true).OfType<ComboBox>().Single();
+            _host.Start();
+            var environments = _host.Control<ComboBox>("comboBox1");
 
             Assert.Equal(environments.Items[0], environments.Text);
         }
