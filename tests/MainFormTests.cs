@@ -41,9 +41,13 @@ namespace Tests
             Assert.Empty(_host.Shown);
         }
 
-        [Fact]
-        public void Start_WithoutRememberedEnvironment_SelectsTheFirst()
+        [Theory]
+        [InlineData(null)]
+        [InlineData("removed")]
+        public void Start_WithoutRememberedEnvironment_SelectsTheFirst(string remembered)
         {
+            if (remembered != null)
+                _host.Write("userdata/UserSettings/DefaultEnvironment.tdbt", remembered);
             _host.Start();
             var environments = _host.Control<ComboBox>("comboBox1");
 

@@ -167,11 +167,14 @@ namespace Tekla_Directory_Browsing_Tool
                             defaultenv.Close();
 
                             // The combo box is a DropDownList, so only a name still present in the
-                            // list can be selected. A stale saved name leaves no selection, and
-                            // there is no fallback to the first item in that case.
+                            // list can be selected. A stale saved name falls back to the first item.
                             if (comboBox1.Items.Contains(therename))
                             {
                                 comboBox1.Text = therename;
+                            }
+                            else
+                            {
+                                comboBox1.Text = comboBox1.Items[0].ToString();
                             }
                         }
                         else
