@@ -79,7 +79,7 @@ namespace Tekla_Directory_Browsing_Tool
 
                 // A null or empty language from the settings falls back to "enu" so that text
                 // lookups have a language to use.
-                if (Localization.Language == null || Localization.Language.ToString().Length < 1)
+                if (Localization.Language == null || Localization.Language.Length < 1)
                 {
                     Localization.Language = "enu";
                 }
@@ -163,14 +163,14 @@ namespace Tekla_Directory_Browsing_Tool
                             // Only the first line is read; it matches what Form1_FormClosed
                             // writes.
                             StreamReader defaultenv = new StreamReader(DEnvPath);
-                            string therename = defaultenv.ReadLine();
+                            string defaultEnvName = defaultenv.ReadLine();
                             defaultenv.Close();
 
                             // The combo box is a DropDownList, so only a name still present in the
                             // list can be selected. A stale saved name falls back to the first item.
-                            if (comboBox1.Items.Contains(therename))
+                            if (comboBox1.Items.Contains(defaultEnvName))
                             {
-                                comboBox1.Text = therename;
+                                comboBox1.Text = defaultEnvName;
                             }
                             else
                             {
@@ -221,12 +221,10 @@ namespace Tekla_Directory_Browsing_Tool
         /// folder gets an error message, and an empty entry offers to write the option to user.ini.
         /// It returns the option name unchanged.
         /// </summary>
-        public string OpenExplorer(string XS_Variable_Name)
+        public string OpenExplorer(string variable_name)
         {
             //Everything gets checked if possible, and explorer is launched.  
             //In the event that the folder isn't located, or isn't set, messages are shown
-
-            string variable_name = XS_Variable_Name;
 
             string outString = "";
             TeklaStructuresSettings.GetAdvancedOption(variable_name, ref outString);
@@ -241,9 +239,9 @@ namespace Tekla_Directory_Browsing_Tool
             for (int i = 0; i < myPath.Length; i++)
             {
 
-                if ((String)myPath.GetValue(i) != "" && (String)myPath.GetValue(i) != null)
+                if (myPath[i] != "" && myPath[i] != null)
                 {
-                    DirectoryInfo directoryPath = new DirectoryInfo(myPath.GetValue(i).ToString());
+                    DirectoryInfo directoryPath = new DirectoryInfo(myPath[i]);
                     if (directoryPath.Exists)
                     {    //Checks first to see if is set and then if exists, causes explorer to launch
                         Process myProcess = new Process();
@@ -399,9 +397,9 @@ namespace Tekla_Directory_Browsing_Tool
             for (int i = 0; i < myPath.Length; i++)
             {
 
-                if ((String)myPath.GetValue(i) != "" && (String)myPath.GetValue(i) != null)
+                if (myPath[i] != "" && myPath[i] != null)
                 {
-                    DirectoryInfo directoryPath = new DirectoryInfo(myPath.GetValue(i).ToString());
+                    DirectoryInfo directoryPath = new DirectoryInfo(myPath[i]);
                     if (directoryPath.Exists)
                     {
                         Process myProcess = new Process();
@@ -604,9 +602,9 @@ namespace Tekla_Directory_Browsing_Tool
             for (int i = 0; i < myPath.Length; i++)
             {
 
-                if ((String)myPath.GetValue(i) != "" && (String)myPath.GetValue(i) != null)
+                if (myPath[i] != "" && myPath[i] != null)
                 {
-                    DirectoryInfo directoryPath = new DirectoryInfo(myPath.GetValue(i).ToString());
+                    DirectoryInfo directoryPath = new DirectoryInfo(myPath[i]);
                     if (directoryPath.Exists)
                     {
                         Process myProcess = new Process();
