@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Job 13: the host's current dialog values captured and applied to a component.
+    /// The host's current dialog values captured and applied to a component.
     /// </summary>
     public class DialogDataTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 1 to 12: the Directory Browser beside the stand-in host, through its own controls.
+    /// The Directory Browser beside the stand-in host, through its own controls.
     /// </summary>
     public class MainFormTests : IClassFixture<ProgramFolder>, IDisposable
     {
@@ -24,7 +24,7 @@ namespace Tests
             return "explorer " + new DirectoryInfo(folder).FullName;
         }
 
-        // Job 1, with no language set (enu) and the localization file beside the program.
+        // With no language set (enu) and the localization file beside the program.
         [Fact]
         public void Start_ShowsLocalizedWindowWithEnvironmentsAndTheRememberedOne()
         {
@@ -67,7 +67,6 @@ namespace Tests
             Assert.Equal("MSG_NoFile", form.Localization.GetText("MSG_NoFile"));
         }
 
-        // Job 2
         [Fact]
         public void Start_WithNoOpenModel_WarnsAndExits()
         {
@@ -88,7 +87,6 @@ namespace Tests
             Assert.False(form.Visible);
         }
 
-        // Job 3
         [Fact]
         public void Ok_ClosesAndRemembersTheChosenEnvironment()
         {
@@ -111,7 +109,6 @@ namespace Tests
             Assert.Equal(new[] { "uk" }, File.ReadAllLines(remembered));
         }
 
-        // Job 4
         [Fact]
         public void FolderButtons_OpenTheFolderOfTheirOption()
         {
@@ -168,7 +165,6 @@ namespace Tests
             }, _host.Shown);
         }
 
-        // Job 5
         [Fact]
         public void ModelAndAttributes_OpenTheModelsFolders()
         {
@@ -181,7 +177,6 @@ namespace Tests
             Assert.Equal(new[] { Explorer(model), Explorer(Path.Combine(model, "attributes")) }, _host.Opened(2).OrderBy(line => line));
         }
 
-        // Job 6
         [Fact]
         public void Environments_OpensTheEnvironmentsFolder()
         {
@@ -207,7 +202,6 @@ namespace Tests
             }, _host.Shown);
         }
 
-        // Job 7
         [Fact]
         public void Plugins_OpensBothPluginFoldersThenTheSummary()
         {
@@ -228,7 +222,6 @@ namespace Tests
             Assert.True(refused == null || refused is Win32Exception, refused?.ToString());
         }
 
-        // Job 8
         [Fact]
         public void OptionsIni_OpensWhenItExists_ElseGivesAnError()
         {
@@ -245,7 +238,6 @@ namespace Tests
             Assert.Equal(2, _host.Shown.Count);
         }
 
-        // Job 9
         [Fact]
         public void UserIni_WhenMissing_IsWrittenWithRemLinesAfterAsking()
         {
@@ -258,7 +250,6 @@ namespace Tests
             Assert.All(lines, line => Assert.StartsWith("rem", line));
         }
 
-        // Job 10
         [Fact]
         public void EnvironmentSettings_OpensEnvFiles_ElseSaysThereAreNone()
         {
@@ -272,7 +263,6 @@ namespace Tests
             Assert.Single(_host.Shown);
         }
 
-        // Job 11
         [Fact]
         public void LearnMore_OpensTheHelpPageInTheBrowser()
         {
@@ -284,7 +274,6 @@ namespace Tests
             Assert.EndsWith("/NewFolderStructure.htm", line);
         }
 
-        // Job 12
         [Fact]
         public void StayOnTop_KeepsTheWindowAboveOthersWhileChecked()
         {
